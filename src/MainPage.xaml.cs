@@ -2,10 +2,8 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media;
-using System.Windows.Media.Animation;
 using System.Windows.Navigation;
 using Microsoft.Phone.Controls;
 using Microsoft.Xna.Framework.Audio;
@@ -13,13 +11,11 @@ using System.Windows.Threading;
 using Microsoft.Xna.Framework;
 using System.Windows.Resources;
 using Microsoft.Devices;
-using GameTimerMango.Resources;
 using System.Windows.Controls.Primitives;
 using System.IO.IsolatedStorage;
 using Microsoft.Phone.Shell;
 using Microsoft.Phone.Tasks;
 using Microsoft.Advertising;
-using Microsoft.Advertising.Mobile;
 using Microsoft.Advertising.Mobile.UI;
 
 
