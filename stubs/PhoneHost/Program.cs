@@ -110,10 +110,9 @@ namespace PhoneHost
 
         static string Describe(FrameworkElement page, UIElement element)
         {
-            string hidden = element != null && element.Opacity == 0 ? " (hidden)" : "";
             if (element is TextBlock)
             {
-                return ((TextBlock)element).Text + Colour(((TextBlock)element).Foreground) + hidden;
+                return ((TextBlock)element).Text + Colour(((TextBlock)element).Foreground) + (element.Opacity == 0 ? " (hidden)" : "");
             }
             if (element is Button)
             {

@@ -117,9 +117,9 @@ namespace System.Windows
             {
                 return;
             }
-            EventHandler<GestureEventArgs> gestureHandler = gesture == "double" ? DoubleTap : Hold;
             if (gesture == "double" || gesture == "hold")
             {
+                EventHandler<GestureEventArgs> gestureHandler = gesture == "double" ? DoubleTap : Hold;
                 if (gestureHandler != null) gestureHandler(this, new GestureEventArgs());
                 return;
             }
