@@ -286,11 +286,11 @@ namespace System.Windows.Media
 
 namespace System.Windows.Threading
 {
-    // Ticks on a background timer, one tick at a time, under Application.UiThread.
+    // Ticks on a thread of its own, one tick at a time, under Application.UiThread.
     public class DispatcherTimer
     {
         readonly Application owner = Application.Current;
-        Timer timer;
+        object run;
 
         public TimeSpan Interval { get; set; }
         public bool IsEnabled { get; private set; }
@@ -298,28 +298,30 @@ namespace System.Windows.Threading
 
         public void Start()
         {
-            Stop();
+            object started = new object();
+            run = started;
             IsEnabled = true;
-            timer = new Timer(OnTimer);
-            timer.Change(Interval, Timeout.InfiniteTimeSpan);
+            Thread ticker = new Thread(delegate()
+            {
+                while (true)
+                {
+                    Thread.Sleep(Interval);
+                    lock (Application.UiThread)
+                    {
+                        // Only the run of the latest Start ticks, and none once its app is gone.
+                        if (started != run || owner != Application.Current) return;
+                        if (Tick != null) Tick(this, EventArgs.Empty);
+                    }
+                }
+            });
+            ticker.IsBackground = true;
+            ticker.Start();
         }
 
         public void Stop()
         {
             IsEnabled = false;
-            if (timer != null) timer.Dispose();
-            timer = null;
-        }
-
-        void OnTimer(object state)
-        {
-            lock (Application.UiThread)
-            {
-                // Only the timer of the latest Start ticks, and none once its app is gone.
-                if (state != timer || owner != Application.Current) return;
-                if (Tick != null) Tick(this, EventArgs.Empty);
-                if (state == timer) timer.Change(Interval, Timeout.InfiniteTimeSpan);
-            }
+            run = null;
         }
     }
 }
