@@ -34,7 +34,7 @@ namespace GameTimerMango
         {
             // This reads the phone's theme resource. The Blue and Yellow text colours below depend
             // on it.
-            get { return (Visibility)Resources["PhoneLightThemeVisibility"] == Visibility.Visible; }
+            get { return (Visibility)Application.Current.Resources["PhoneLightThemeVisibility"] == Visibility.Visible; }
         }
 
         public MainPage()

@@ -54,6 +54,7 @@ namespace GameTimerMango.Tests
             Assert.Equal(new bool?[] { false, true }, new[] { Element<ToggleSwitch>("BuzzerOnOff").IsChecked, Element<ToggleSwitch>("VibrateOnOff").IsChecked });
             Assert.Equal(7, Roller("Player3ScoreSelector"));
             Assert.Equal("01:02.3", Text("Save2Time"));
+            Assert.Contains("CurrentlySetLabel: Currently set: Yellow", output);
         }
 
         [Fact]

@@ -63,7 +63,7 @@ namespace System.Windows
     {
     }
 
-    // A page's lookup falls back to the application's resources, where the theme is.
+    // A missing key reads as null, as on the phone.
     public class ResourceDictionary : Dictionary<object, object>
     {
         public new object this[object key]
@@ -71,11 +71,8 @@ namespace System.Windows
             get
             {
                 object value;
-                if (TryGetValue(key, out value) || this == Application.Current.Resources)
-                {
-                    return value;
-                }
-                return Application.Current.Resources[key];
+                TryGetValue(key, out value);
+                return value;
             }
             set { base[key] = value; }
         }
