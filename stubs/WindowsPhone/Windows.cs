@@ -290,14 +290,13 @@ namespace System.Windows.Threading
         object run;
 
         public TimeSpan Interval { get; set; }
-        public bool IsEnabled { get; private set; }
+        public bool IsEnabled { get { return run != null; } }
         public event EventHandler Tick;
 
         public void Start()
         {
             object started = new object();
             run = started;
-            IsEnabled = true;
             Thread ticker = new Thread(delegate()
             {
                 while (true)
@@ -317,7 +316,6 @@ namespace System.Windows.Threading
 
         public void Stop()
         {
-            IsEnabled = false;
             run = null;
         }
     }
