@@ -86,8 +86,8 @@ namespace GameTimerMango
                 ((SolidColorBrush)CurrentlySetLabel.Foreground).Color = Colors.Yellow;
                 ((SolidColorBrush)SaveCurrentTime.Foreground).Color = Colors.Yellow;
             }
-            SaveCurrentTime.Text = ((App)Application.Current).SetTime[0].ToString(("0#")) + ":"
-                                 + ((App)Application.Current).SetTime[1].ToString(("0#")) + "."
+            SaveCurrentTime.Text = ((App)Application.Current).SetTime[0].ToString("0#") + ":"
+                                 + ((App)Application.Current).SetTime[1].ToString("0#") + "."
                                  + ((App)Application.Current).SetTime[2].ToString();
 
 
@@ -132,20 +132,20 @@ namespace GameTimerMango
         {
             // This unpacks the stored tenths back into m:ss.t. For example, 1505 gives 1505 / 600
             // = 2, 1505 / 10 % 60 = 30 and 1505 % 10 = 5, so it shows 02:30.5.
-            Save1Time.Text = (((App)Application.Current).SaveTime[0] / 600).ToString(("0#"))
-                            + ":" + (((App)Application.Current).SaveTime[0] / 10 % 60).ToString(("0#"))
+            Save1Time.Text = (((App)Application.Current).SaveTime[0] / 600).ToString("0#")
+                            + ":" + (((App)Application.Current).SaveTime[0] / 10 % 60).ToString("0#")
                             + "." + (((App)Application.Current).SaveTime[0] % 10).ToString();
-            Save2Time.Text = (((App)Application.Current).SaveTime[1] / 600).ToString(("0#"))
-                            + ":" + (((App)Application.Current).SaveTime[1] / 10 % 60).ToString(("0#"))
+            Save2Time.Text = (((App)Application.Current).SaveTime[1] / 600).ToString("0#")
+                            + ":" + (((App)Application.Current).SaveTime[1] / 10 % 60).ToString("0#")
                             + "." + (((App)Application.Current).SaveTime[1] % 10).ToString();
-            Save3Time.Text = (((App)Application.Current).SaveTime[2] / 600).ToString(("0#"))
-                            + ":" + (((App)Application.Current).SaveTime[2] / 10 % 60).ToString(("0#"))
+            Save3Time.Text = (((App)Application.Current).SaveTime[2] / 600).ToString("0#")
+                            + ":" + (((App)Application.Current).SaveTime[2] / 10 % 60).ToString("0#")
                             + "." + (((App)Application.Current).SaveTime[2] % 10).ToString();
-            Save4Time.Text = (((App)Application.Current).SaveTime[3] / 600).ToString(("0#"))
-                            + ":" + (((App)Application.Current).SaveTime[3] / 10 % 60).ToString(("0#"))
+            Save4Time.Text = (((App)Application.Current).SaveTime[3] / 600).ToString("0#")
+                            + ":" + (((App)Application.Current).SaveTime[3] / 10 % 60).ToString("0#")
                             + "." + (((App)Application.Current).SaveTime[3] % 10).ToString();
-            Save5Time.Text = (((App)Application.Current).SaveTime[4] / 600).ToString(("0#"))
-                            + ":" + (((App)Application.Current).SaveTime[4] / 10 % 60).ToString(("0#"))
+            Save5Time.Text = (((App)Application.Current).SaveTime[4] / 600).ToString("0#")
+                            + ":" + (((App)Application.Current).SaveTime[4] / 10 % 60).ToString("0#")
                             + "." + (((App)Application.Current).SaveTime[4] % 10).ToString();
         }
         private void ComputeSetTicks()
@@ -164,8 +164,8 @@ namespace GameTimerMango
                 ((SolidColorBrush)CurrentlySetLabel.Foreground).Color = Colors.Yellow;
                 ((SolidColorBrush)SaveCurrentTime.Foreground).Color = Colors.Yellow;
             }
-            SaveCurrentTime.Text = ((App)Application.Current).SetTime[0].ToString(("0#")) + ":"
-                                 + ((App)Application.Current).SetTime[1].ToString(("0#")) + "."
+            SaveCurrentTime.Text = ((App)Application.Current).SetTime[0].ToString("0#") + ":"
+                                 + ((App)Application.Current).SetTime[1].ToString("0#") + "."
                                  + ((App)Application.Current).SetTime[2].ToString();
 
         }
@@ -649,7 +649,7 @@ namespace GameTimerMango
         {
             // Seconds mode is inferred from the tenths display being hidden; the double-tap
             // handlers toggle its opacity between 0 and 1.
-            get { return ((UIElement)TenthsBlock).Opacity == 0; }
+            get { return TenthsBlock.Opacity == 0; }
 
         }
         /// <summary>
@@ -657,14 +657,14 @@ namespace GameTimerMango
         /// </summary>
         private void MinutesBlock_DoubleTap(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            ((UIElement)MinutesBlock).Opacity = ((UIElement)MinutesBlock).Opacity == 1 ? 0 : 1;
-            ((UIElement)ColonBlock).Opacity = ((UIElement)ColonBlock).Opacity == 1 ? 0 : 1;
+            MinutesBlock.Opacity = MinutesBlock.Opacity == 1 ? 0 : 1;
+            ColonBlock.Opacity = ColonBlock.Opacity == 1 ? 0 : 1;
         }
 
         private void ColonBlock_DoubleTap(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            ((UIElement)MinutesBlock).Opacity = ((UIElement)MinutesBlock).Opacity == 1 ? 0 : 1;
-            ((UIElement)ColonBlock).Opacity = ((UIElement)ColonBlock).Opacity == 1 ? 0 : 1;
+            MinutesBlock.Opacity = MinutesBlock.Opacity == 1 ? 0 : 1;
+            ColonBlock.Opacity = ColonBlock.Opacity == 1 ? 0 : 1;
         }
 
         /// <summary>
@@ -672,14 +672,14 @@ namespace GameTimerMango
         /// </summary>
         private void TenthsBlock_DoubleTap(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            ((UIElement)PeriodBlock).Opacity = ((UIElement)PeriodBlock).Opacity == 1 ? 0 : 1;
-            ((UIElement)TenthsBlock).Opacity = ((UIElement)TenthsBlock).Opacity == 1 ? 0 : 1;
+            PeriodBlock.Opacity = PeriodBlock.Opacity == 1 ? 0 : 1;
+            TenthsBlock.Opacity = TenthsBlock.Opacity == 1 ? 0 : 1;
         }
 
         private void PeriodBlock_DoubleTap(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            ((UIElement)PeriodBlock).Opacity = ((UIElement)PeriodBlock).Opacity == 1 ? 0 : 1;
-            ((UIElement)TenthsBlock).Opacity = ((UIElement)TenthsBlock).Opacity == 1 ? 0 : 1;
+            PeriodBlock.Opacity = PeriodBlock.Opacity == 1 ? 0 : 1;
+            TenthsBlock.Opacity = TenthsBlock.Opacity == 1 ? 0 : 1;
         }
 
         private void BuzzerOnOff_Click(object sender, RoutedEventArgs e)
