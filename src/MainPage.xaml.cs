@@ -249,8 +249,6 @@ namespace GameTimerMango
         {
             var s = sender as NumbersDataSource;
             var selectednumber = (int)s.SelectedItem;
-            var added = (int)e.AddedItems[0];
-            var removed = (int)e.RemovedItems[0];
 
             ((App)Application.Current).SetTime[0] = selectednumber;
             ComputeSetTicks();

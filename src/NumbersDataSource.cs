@@ -36,8 +36,8 @@ namespace GameTimerMango
             set
             {
                 object removed = this.SelectedItem;
-                // MainPage's handlers read the old and the new number, so only a change is
-                // reported.
+                // Only a change is reported, so setting the same number again leaves the clock
+                // and the stored time alone.
                 if (object.Equals(removed, value))
                 {
                     return;

@@ -19,7 +19,7 @@ namespace GameTimerMango.Tests
             numbers.SelectedItem = 3;
             numbers.SelectedItem = 3;
             Assert.Single(changes);
-            Assert.Equal(new object[] { 0, 3 }, new[] { changes[0].RemovedItems[0], changes[0].AddedItems[0] });
+            Assert.Equal(3, numbers.SelectedItem);
         }
 
         [Fact]

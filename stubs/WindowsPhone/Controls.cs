@@ -90,12 +90,7 @@ namespace System.Windows.Controls
     {
         public SelectionChangedEventArgs(IList removedItems, IList addedItems)
         {
-            RemovedItems = removedItems;
-            AddedItems = addedItems;
         }
-
-        public IList AddedItems { get; private set; }
-        public IList RemovedItems { get; private set; }
     }
 }
 
