@@ -379,11 +379,11 @@ namespace GameTimerMango
 
         private void ResetRollers_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "Do you want to reset the time selector back to 00:00.0?",
                         "Reset time selector",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 MinutesSelector.DataSource.SelectedItem = 0;
                 SecondsSelector.DataSource.SelectedItem = 0;
@@ -393,11 +393,11 @@ namespace GameTimerMango
         }
         private void Player1ScoreSelector_Hold(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                             "Do you want to reset Player / Team 1's score back to zero?",
                             "Reset Player / Team 1's score",
                             MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 Player1ScoreSelector.DataSource.SelectedItem = 0;
 
@@ -405,11 +405,11 @@ namespace GameTimerMango
         }
         private void Player2ScoreSelector_Hold(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                             "Do you want to reset Player / Team 2's score back to zero?",
                             "Reset Player / Team 2's score",
                             MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 Player2ScoreSelector.DataSource.SelectedItem = 0;
 
@@ -417,11 +417,11 @@ namespace GameTimerMango
         }
         private void Player3ScoreSelector_Hold(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                             "Do you want to reset Player / Team 3's score back to zero?",
                             "Reset Player / Team 3's score",
                             MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 Player3ScoreSelector.DataSource.SelectedItem = 0;
 
@@ -429,11 +429,11 @@ namespace GameTimerMango
         }
         private void Player4ScoreSelector_Hold(object sender, System.Windows.Input.GestureEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                             "Do you want to reset Player / Team 4's score back to zero?",
                             "Reset Player / Team 4's score",
                             MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 Player4ScoreSelector.DataSource.SelectedItem = 0;
 
@@ -442,11 +442,11 @@ namespace GameTimerMango
 
         private void ResetScoresButton_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "Do you want to reset all of the scores back to zeroes?",
                         "Reset all scores",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 Player1ScoreSelector.DataSource.SelectedItem = 0;
                 Player2ScoreSelector.DataSource.SelectedItem = 0;
@@ -458,11 +458,11 @@ namespace GameTimerMango
 
         private void ResetSavesButton_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "Do you want to reset all of your saved times back to 00:00.0?",
                         "Reset saved times",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 for (int i = 0; i < 5; i++)
                 {
@@ -475,11 +475,11 @@ namespace GameTimerMango
 
         private void Save1Button_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "This will replace the currently saved time.",
                         "Save to Preset 1?",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 ((App)Application.Current).SaveTime[0] = SetTicks;
                 RefreshSaves();
@@ -488,11 +488,11 @@ namespace GameTimerMango
 
         private void Save2Button_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "This will replace the currently saved time.",
                         "Save to Preset 2?",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 ((App)Application.Current).SaveTime[1] = SetTicks;
                 RefreshSaves();
@@ -501,11 +501,11 @@ namespace GameTimerMango
 
         private void Save3Button_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "This will replace the currently saved time.",
                         "Save to Preset 3?",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 ((App)Application.Current).SaveTime[2] = SetTicks;
                 RefreshSaves();
@@ -514,11 +514,11 @@ namespace GameTimerMango
 
         private void Save4Button_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "This will replace the currently saved time.",
                         "Save to Preset 4?",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 ((App)Application.Current).SaveTime[3] = SetTicks;
                 RefreshSaves();
@@ -527,11 +527,11 @@ namespace GameTimerMango
 
         private void Save5Button_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "This will replace the currently saved time.",
                         "Save to Preset 5?",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 ((App)Application.Current).SaveTime[4] = SetTicks;
                 RefreshSaves();
@@ -540,11 +540,11 @@ namespace GameTimerMango
 
         private void Load1Button_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "This will replace the currently set time.",
                         "Load from Preset 1?",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 // Same split as in RefreshSaves: whole minutes, seconds within the minute, then
                 // tenths.
@@ -558,11 +558,11 @@ namespace GameTimerMango
 
         private void Load2Button_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "This will replace the currently set time.",
                         "Load from Preset 2?",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 MinutesSelector.DataSource.SelectedItem = ((App)Application.Current).SaveTime[1] / 600;
                 SecondsSelector.DataSource.SelectedItem = ((App)Application.Current).SaveTime[1] / 10 % 60;
@@ -573,11 +573,11 @@ namespace GameTimerMango
 
         private void Load3Button_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "This will replace the currently set time.",
                         "Load from Preset 3?",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 MinutesSelector.DataSource.SelectedItem = ((App)Application.Current).SaveTime[2] / 600;
                 SecondsSelector.DataSource.SelectedItem = ((App)Application.Current).SaveTime[2] / 10 % 60;
@@ -588,11 +588,11 @@ namespace GameTimerMango
 
         private void Load4Button_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "This will replace the currently set time.",
                         "Load from Preset 4?",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 MinutesSelector.DataSource.SelectedItem = ((App)Application.Current).SaveTime[3] / 600;
                 SecondsSelector.DataSource.SelectedItem = ((App)Application.Current).SaveTime[3] / 10 % 60;
@@ -603,11 +603,11 @@ namespace GameTimerMango
 
         private void Load5Button_Click(object sender, RoutedEventArgs e)
         {
-            MessageBoxResult chooseToContinue2 = MessageBox.Show(
+            MessageBoxResult chooseToContinue = MessageBox.Show(
                         "This will replace the currently set time.",
                         "Load from Preset 5?",
                         MessageBoxButton.OKCancel);
-            if (chooseToContinue2 == MessageBoxResult.OK)
+            if (chooseToContinue == MessageBoxResult.OK)
             {
                 MinutesSelector.DataSource.SelectedItem = ((App)Application.Current).SaveTime[4] / 600;
                 SecondsSelector.DataSource.SelectedItem = ((App)Application.Current).SaveTime[4] / 10 % 60;
