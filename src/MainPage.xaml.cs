@@ -245,7 +245,7 @@ namespace GameTimerMango
                 ((SolidColorBrush)StartPauseButton.Background).Color = Colors.Green;
             }
         }
-        private void MinuteSelector_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
+        private void MinutesSelector_SelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e)
         {
             var s = sender as NumbersDataSource;
             var selectednumber = (int)s.SelectedItem;
